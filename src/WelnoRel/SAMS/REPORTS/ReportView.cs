@@ -76,6 +76,9 @@ namespace WelnoRel.SAMS.REPORTS
         }
 
         CrystalDecisions.Windows.Forms.CrystalReportViewer Rv1;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem exportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         CrystalDecisions.CrystalReports.Engine.ReportOptions oRptOptions;
         DiskFileDestinationOptions diskFileOpt;
         ExportOptions myExportOptions;
@@ -664,13 +667,15 @@ namespace WelnoRel.SAMS.REPORTS
                         if (i != colNo)
                         {
                             // Placeholder numbers come from oValues.Count, not i, so they stay
-                            // contiguous (@p0 to @p3) after the skipped column.
-                            lstrQuery = lstrQuery + "@p" + oValues.Count.ToString();
-                            oValues.Add(item.SubItems[i].Text);
-                            if (i < item.SubItems.Count - 1)
+                            // contiguous (@p0 to @p3) after the skipped column. The comma goes
+                            // before each value but the first, so skipping the last column leaves
+                            // no trailing comma.
+                            if (oValues.Count > 0)
                             {
                                 lstrQuery = lstrQuery + ",";
                             }
+                            lstrQuery = lstrQuery + "@p" + oValues.Count.ToString();
+                            oValues.Add(item.SubItems[i].Text);
                         }
                     }
                     lstrQuery = lstrQuery + ")";
@@ -958,14 +963,14 @@ namespace WelnoRel.SAMS.REPORTS
                     {
                         if (i != skipNo)
                         {
+                            if (oValues.Count > 0)
+                            {
+                                lstrQuery = lstrQuery + ",";
+                            }
                             lstrQuery = lstrQuery + "@p" + oValues.Count.ToString();
                             // Value.ToString throws on a null cell other than the first. Through
                             // the catch, that stops all remaining rows.
                             oValues.Add(item.Cells[i].Value.ToString());
-                            if (i < oDataGridView.Columns.Count - 1)
-                            {
-                                lstrQuery = lstrQuery + ",";
-                            }
                         }
                     }
                     lstrQuery = lstrQuery + ")";
@@ -1013,6 +1018,10 @@ namespace WelnoRel.SAMS.REPORTS
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReportView));
             this.Rv1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.exportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
             // Rv1
@@ -1028,14 +1037,40 @@ namespace WelnoRel.SAMS.REPORTS
             this.Rv1.TabIndex = 0;
             this.Rv1.ViewTimeSelectionFormula = "";
             // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.exportToolStripMenuItem,
+            this.exitToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(764, 24);
+            this.menuStrip1.TabIndex = 1;
+            // 
+            // exportToolStripMenuItem
+            // 
+            this.exportToolStripMenuItem.Name = "exportToolStripMenuItem";
+            this.exportToolStripMenuItem.Size = new System.Drawing.Size(52, 20);
+            this.exportToolStripMenuItem.Text = "Export";
+            this.exportToolStripMenuItem.Click += new System.EventHandler(this.exportToolStripMenuItem_Click);
+            // 
+            // exitToolStripMenuItem
+            // 
+            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            this.exitToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
+            this.exitToolStripMenuItem.Text = "Exit";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+            // 
             // ReportView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(764, 423);
             this.Controls.Add(this.Rv1);
+            this.Controls.Add(this.menuStrip1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MainMenuStrip = this.menuStrip1;
             this.Name = "ReportView";
             this.ShowInTaskbar = false;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
@@ -1043,7 +1078,10 @@ namespace WelnoRel.SAMS.REPORTS
             this.Text = "Report Viewer";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ReportView_FormClosing);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
         #endregion
         public void initReprot1(int ID, string company,string user)

@@ -1,0 +1,21 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Reports
+{
+	/// <summary>
+	/// A typed wrapper over the embedded Comp_OracleHIPPA_LogViewerSummary.rpt.
+	/// </summary>
+	public class Comp_OracleHIPPA_LogViewerSummary : CrystalDecisions.CrystalReports.Engine.ReportClass
+	{
+		public Comp_OracleHIPPA_LogViewerSummary()
+		{
+		}
+
+		public override string ResourceName
+		{
+			get { return "Comp_OracleHIPPA_LogViewerSummary.rpt"; }
+			// Assignments are ignored, so the report always loads this resource.
+			set { /* cannot change reportsource programmatically */ }
+		}
+	}
+}

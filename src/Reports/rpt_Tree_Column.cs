@@ -1,0 +1,21 @@
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace Reports
+{
+	/// <summary>
+	/// A typed wrapper over the embedded rpt_Tree_Column.rpt.
+	/// </summary>
+	public class rpt_Tree_Column : CrystalDecisions.CrystalReports.Engine.ReportClass
+	{
+		public rpt_Tree_Column()
+		{
+		}
+
+		public override string ResourceName
+		{
+			get { return "rpt_Tree_Column.rpt"; }
+			// Assignments are ignored, so the report always loads this resource.
+			set { /* cannot change reportsource programmatically */ }
+		}
+	}
+}

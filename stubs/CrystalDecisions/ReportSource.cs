@@ -1,0 +1,24 @@
+// Stand-in for the Crystal Reports runtime (see Engine.cs): what the cached report wrappers implement.
+using System;
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace CrystalDecisions.ReportSource
+{
+	public interface ICachedReport
+	{
+		bool IsCacheable { get; set; }
+		bool ShareDBLogonInfo { get; set; }
+		TimeSpan CacheTimeOut { get; set; }
+		ReportDocument CreateReport();
+		string GetCustomizedCacheKey(RequestContext request);
+	}
+
+	public class RequestContext
+	{
+	}
+
+	public static class CachedReportConstants
+	{
+		public static readonly TimeSpan DEFAULT_TIMEOUT = TimeSpan.FromHours(6);
+	}
+}
