@@ -59,7 +59,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 			DataSourceConnections[0].SetConnection(server, database, user, password);
 		}
 
-		public void SetDatabaseLogon(string user, string password, string server, string database, bool ignoreCase)
+		public void SetDatabaseLogon(string user, string password, string server, string database, bool option)
 		{
 			SetDatabaseLogon(user, password, server, database);
 		}
