@@ -8,9 +8,9 @@ namespace CrystalDecisions.Shared
 	/// </summary>
 	public class ConnectionInfo
 	{
-		public string ServerName { get; set; }
-		public string DatabaseName { get; set; }
-		public string UserID { get; set; }
+		private string ServerName;
+		private string DatabaseName;
+		internal string UserID;
 
 		public void SetConnection(string server, string database, string user, string password)
 		{
