@@ -94,16 +94,19 @@ namespace Tests
 		{
 			Db.Execute("drop table if exists TempPass_4Col");
 			ReportView view = new ReportView();
+			DataGridView grid = Grid(7, "c", "e", null, "d");
+			grid.Rows[0].Cells[2].Value = null;
 
 			Assert.Empty(Ui.MessageBoxes(() =>
 			{
 				view.Report_Col5SkipCol(List(5, "a", "b"), 4);
-				view.Report_Col6SkipCol(Grid(7, "c", null, "d"), 6);
+				view.Report_Col6SkipCol(grid, 6);
 			}));
 
 			Assert.Equal(new[] { Row("a", 4), Row("b", 4) }, Db.Rows("TempPass_4Col"));
-			// The grid copy stops at the first row whose first cell is empty.
-			Assert.Equal(new[] { Row("c", 6) }, Db.Rows("Temp_6Col"));
+			// An empty cell goes in as an empty value; the copy stops at the first row whose
+			// first cell is empty.
+			Assert.Equal(new[] { "c1|c2||c4|c5|c6", Row("e", 6) }, Db.Rows("Temp_6Col"));
 		}
 
 		[Fact]
@@ -111,6 +114,7 @@ namespace Tests
 		{
 			Db.Execute("drop table if exists TempTree_Col");
 			TreeView tree = new TreeView();
+			tree.Nodes.Add("Unreachable");
 			TreeNode host1 = tree.Nodes.Add("Host1");
 			host1.Nodes.Add("TCP Ports").Nodes.AddRange(new[] { new TreeNode("80"), new TreeNode("443") });
 			host1.Nodes.Add("UDP Ports").Nodes.Add("53");

@@ -109,9 +109,9 @@ namespace Tests
 			view.initReportlistByMachine1(12);
 			Ui.AssertShows(view, "rptVulnerListByMachine12New", "pintAuditCode = 12", "Userman = 12", Ui.Local);
 
-			var messages = Ui.MessageBoxes(() => view.initReportlistByMachine2(12, "10.0.0.9", From, To));
-			Assert.Equal(new[] { "pintProductNo1  2", "pstrIPAddress  10.0.0.9", "dateFrom  " + Midnight, "dateTo  " + DayEnd, "pintProductNomain  2" }, messages);
-			Ui.AssertShows(view, "rptvulnerlistByMachine22", "pstrIPAddressmain = 10.0.0.9", "dateFrommain = " + Midnight,
+			Assert.Empty(Ui.MessageBoxes(() => view.initReportlistByMachine2(12, "10.0.0.9", From, To)));
+			Ui.AssertShows(view, "rptvulnerlistByMachine22", "pintProductNo1 = 2", "pstrIPAddress = 10.0.0.9", "dateFrom = " + Midnight,
+				"dateTo = " + DayEnd, "pintProductNomain = 2", "pstrIPAddressmain = 10.0.0.9", "dateFrommain = " + Midnight,
 				"dateTomain = " + DayEnd, "Userman = Database", Ui.Local);
 		}
 

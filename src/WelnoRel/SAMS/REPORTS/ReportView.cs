@@ -70,9 +70,9 @@ namespace WelnoRel.SAMS.REPORTS
         public CrystalDecisions.Windows.Forms.CrystalReportViewer poReportView
         {
             get { return Rv1; }
-            // The setter assigns the viewer passed in as the report source of Rv1 rather than
-            // replacing Rv1. Refresh then redraws it.
-            set { Rv1.ReportSource = value; Rv1.Refresh(); }
+            // The setter shows the report of the viewer passed in on Rv1 rather than replacing
+            // Rv1. Refresh then redraws it.
+            set { Rv1.ReportSource = value.ReportSource; Rv1.Refresh(); }
         }
 
         CrystalDecisions.Windows.Forms.CrystalReportViewer Rv1;
@@ -386,13 +386,12 @@ namespace WelnoRel.SAMS.REPORTS
         {
             try
             {
-                // Depth is measured from the first root node only. Other roots deeper than it will
-                // produce rows with more values than the table has columns.
+                // Depth is measured over every root node, so each row fits the table's columns.
                 int i = oTreeView.Nodes[0].Level;
-                TreeNode tnode = oTreeView.Nodes[0];
                 // NodeLevel leaves the deepest level in i. With a root at level 0 and leaves at
                 // level 2, i is 2, and the loop below creates Col1 to Col3.
-                NodeLevel(tnode, ref i);
+                foreach (TreeNode tnode in oTreeView.Nodes)
+                    NodeLevel(tnode, ref i);
 
                 string lstrQuery = "Create Table TempTree_Col(";
                 for (int j = 1; j <= i + 1; j++)
@@ -416,6 +415,7 @@ namespace WelnoRel.SAMS.REPORTS
                 // Only second-level nodes whose text contains TCP or UDP, compared in upper case,
                 // are exported, so other branches are dropped. A node whose text contains both
                 // produces its rows twice.
+                oArrayList.Clear();
                 for (int j = 0; j < oTreeView.Nodes.Count; j++)
                 {
                     for (int k = 0; k < oTreeView.Nodes[j].Nodes.Count; k++)
@@ -426,8 +426,6 @@ namespace WelnoRel.SAMS.REPORTS
                     }
                 }
 
-                // oArrayList is a field that is never cleared, so calling this twice on the same
-                // form reinserts the rows from earlier calls.
                 for (int j = 0; j < oArrayList.Count; j++)
                 {
 
@@ -968,9 +966,8 @@ namespace WelnoRel.SAMS.REPORTS
                                 lstrQuery = lstrQuery + ",";
                             }
                             lstrQuery = lstrQuery + "@p" + oValues.Count.ToString();
-                            // Value.ToString throws on a null cell other than the first. Through
-                            // the catch, that stops all remaining rows.
-                            oValues.Add(item.Cells[i].Value.ToString());
+                            // A null cell other than the first goes in as an empty string.
+                            oValues.Add(Convert.ToString(item.Cells[i].Value));
                         }
                     }
                     lstrQuery = lstrQuery + ")";
@@ -1220,8 +1217,8 @@ namespace WelnoRel.SAMS.REPORTS
                 Rv1.ReportSource = Reportdoc;
             }
             // Detail reports have a subreport with its own connection, which must be pointed at
-            // the local instance separately from the main report. Any failure here is swallowed,
-            // and the viewer keeps its previous source.
+            // the local instance separately from the main report. Any failure here is shown in a
+            // message box, and the viewer keeps its previous source.
             if (report == "OracleDetailReport")
             {
                 try
@@ -1237,8 +1234,9 @@ namespace WelnoRel.SAMS.REPORTS
                     Reportdoc.Subreports[0].DataSourceConnections[0].SetConnection(Hostname + @"\SADATABASE", "SA", DataAccessConnection.Username, DataAccessConnection.Password);
                     Rv1.ReportSource = Reportdoc;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
             if (report == "WindowsDetailReport")
@@ -1262,8 +1260,9 @@ namespace WelnoRel.SAMS.REPORTS
                     Reportdoc.Subreports[0].DataSourceConnections[0].SetConnection(Hostname + @"\SADATABASE", "SA", DataAccessConnection.Username, DataAccessConnection.Password);
                     Rv1.ReportSource = Reportdoc;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
             if (report == "SQLServerDetailReport")
@@ -1281,8 +1280,9 @@ namespace WelnoRel.SAMS.REPORTS
                     Reportdoc.Subreports[0].DataSourceConnections[0].SetConnection(Hostname + @"\SADATABASE", "SA", DataAccessConnection.Username, DataAccessConnection.Password);
                     Rv1.ReportSource = Reportdoc;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -1331,17 +1331,10 @@ namespace WelnoRel.SAMS.REPORTS
 
                 DateTime TDate = new DateTime(dateTo.Year, dateTo.Month, dateTo.Day, 23, 59, 59);
                 Reportdoc.SetParameterValue("pintProductNo1", ProductNo);
-                // Each MessageBox shows a parameter's name and current values as it is set. The
-                // user must dismiss five dialogs before this report appears.
-                MessageBox.Show(Reportdoc.ParameterFields[0].Name + "  " + Reportdoc.ParameterFields[0].CurrentValues.ToString());
                 Reportdoc.SetParameterValue("pstrIPAddress", IP);
-                MessageBox.Show(Reportdoc.ParameterFields[1].Name + "  " + Reportdoc.ParameterFields[1].CurrentValues.ToString());
                 Reportdoc.SetParameterValue("dateFrom", DFrom);
-                MessageBox.Show(Reportdoc.ParameterFields[2].Name + "  " + Reportdoc.ParameterFields[2].CurrentValues.ToString());
                 Reportdoc.SetParameterValue("dateTo", TDate);
-                MessageBox.Show(Reportdoc.ParameterFields[3].Name + "  " + Reportdoc.ParameterFields[3].CurrentValues.ToString());
                 Reportdoc.SetParameterValue("pintProductNomain", ProductNo);
-                MessageBox.Show(Reportdoc.ParameterFields[4].Name + "  " + Reportdoc.ParameterFields[4].CurrentValues.ToString());
                 Reportdoc.SetParameterValue("pstrIPAddressmain", IP);
                 Reportdoc.SetParameterValue("dateFrommain", DFrom);
                 Reportdoc.SetParameterValue("dateTomain", TDate);
@@ -1362,7 +1355,7 @@ namespace WelnoRel.SAMS.REPORTS
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -1453,7 +1446,7 @@ namespace WelnoRel.SAMS.REPORTS
                 String Hostname = Dns.GetHostName();
                 // All four discovery subreports are bound to the same DataSet, with no database
                 // connection. Each subreport picks its own table from it, and a missing subreport
-                // name throws and is silently swallowed.
+                // name throws and is shown in a message box.
                 RepDoc.Subreports["Cisco Discovery"].SetDataSource(dtre);
                 RepDoc.Subreports["Oracle Discovery"].SetDataSource(dtre);
                 RepDoc.Subreports["SQLServer Discovery"].SetDataSource(dtre);
@@ -1462,9 +1455,9 @@ namespace WelnoRel.SAMS.REPORTS
             }
 
 
-            catch
+            catch (Exception ex)
             {
-               
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -1580,7 +1573,7 @@ namespace WelnoRel.SAMS.REPORTS
 
         /// <summary>
         /// Builds the same audit report as initReprot1 and exports it to PDF at path for scheduled
-        /// audits. The result is always true, whether or not an export runs or succeeds.
+        /// audits. The result is false when a Windows or SQL export fails, and true otherwise.
         /// </summary>
         public bool ScheduledAudit(int ID, string path)
         {
@@ -1640,9 +1633,8 @@ namespace WelnoRel.SAMS.REPORTS
 
                 Reportdoc.SetDatabaseLogon(DataAccessConnection.Username, DataAccessConnection.Password);
                 Rv1.ReportSource = Reportdoc;
-                // Windows exports are wrapped in an empty catch, so a failed Windows export leaves
-                // no file and reports nothing. Cisco exports have no catch, so their exceptions
-                // reach the caller.
+                // A failed Windows export leaves no file and returns false. Cisco exports have no
+                // catch, so their exceptions reach the caller.
                 if (ProductNo == Convert.ToInt16(Products.Windows))
                 {
                     try
@@ -1651,6 +1643,7 @@ namespace WelnoRel.SAMS.REPORTS
                     }
                     catch
                     {
+                        return false;
                     }
                 }
                 if (ProductNo == Convert.ToInt16(Products.Cisco))
@@ -1695,8 +1688,8 @@ namespace WelnoRel.SAMS.REPORTS
                 report1.SetDatabaseLogon(DataAccessConnection.Username, DataAccessConnection.Password);
                 Rv1.ReportSource = report1;
 
-                // Oracle export exceptions propagate to the caller, while SQL export exceptions
-                // are swallowed. Any other product number builds report1 but exports nothing.
+                // Oracle export exceptions propagate to the caller, while a failed SQL export
+                // returns false. Any other product number builds report1 but exports nothing.
                 if (ProductNo == Convert.ToInt16(Products.Oracle))
                 {
                     report1.ExportToDisk(ExportFormatType.PortableDocFormat, path);
@@ -1709,7 +1702,7 @@ namespace WelnoRel.SAMS.REPORTS
                     }
                     catch (Exception)
                     {
-
+                        return false;
                     }
                 }
 

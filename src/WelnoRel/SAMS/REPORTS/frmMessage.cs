@@ -43,14 +43,14 @@ namespace WelnoRel.SAMS.REPORTS
 				if(msg.Length > 90)
 					txtpnlOk.ScrollBars=ScrollBars.Vertical;
 				else
-					txtpnlYN.ScrollBars=ScrollBars.None;
+					txtpnlOk.ScrollBars=ScrollBars.None;
 
 				// A blank or whitespace-only title falls back to the application name.
 				if(title.Trim()==string.Empty)
 					lblpnlOk.Text=SAMS.Common.CommonValidatars.AppName;
 				else
 					lblpnlOk.Text=title;
-				btnOkpnlOk.Focus();
+				ActiveControl=btnOkpnlOk;
 			}
 			else if(msb==MessageBoxButtons.YesNo)
 			{
@@ -69,7 +69,7 @@ namespace WelnoRel.SAMS.REPORTS
 					lblpnlYN.Text=SAMS.Common.CommonValidatars.AppName;
 				else
 					lblpnlYN.Text=title;
-				btnYespnlYN.Focus();
+				ActiveControl=btnYespnlYN;
 			}
 		}
 
