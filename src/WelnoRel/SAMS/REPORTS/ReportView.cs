@@ -1091,7 +1091,7 @@ namespace WelnoRel.SAMS.REPORTS
             string lstrDataSourceName = oConn.DataSource;
             // Windows and Cisco share the WC report class, and Oracle, SQL and any other product
             // number use the OC class. The same split appears in ScheduledAudit.
-            if (ProductNo == Convert.ToInt16(Products.Windows) || ProductNo == Convert.ToInt16(Products.Cisco))
+            if (ProductNo == (int)Products.Windows || ProductNo == (int)Products.Cisco)
             {
                 VulnerabilityReportByAuditID4WC Reportdoc = new VulnerabilityReportByAuditID4WC();
                 // The first logon names the data source reported by the connection string. The
@@ -1107,13 +1107,13 @@ namespace WelnoRel.SAMS.REPORTS
                 Reportdoc.SetParameterValue("pintAuditCode", ID);
                 Reportdoc.SetParameterValue("pintAuditName", Description);
                 Reportdoc.SetParameterValue("UserAudit", ID);
-                if (ProductNo == Convert.ToInt16(Products.Windows))
+                if (ProductNo == (int)Products.Windows)
                 {
                     // The value "Winodws" is passed exactly as spelled. Any report formula that
                     // compares against this parameter must use the same spelling.
                     Reportdoc.SetParameterValue("pstrDatabaseName", "Winodws");
                 }
-                else if (ProductNo == Convert.ToInt16(Products.Cisco))
+                else if (ProductNo == (int)Products.Cisco)
                 {
                     Reportdoc.SetParameterValue("pstrDatabaseName", "CISCO");
                 }
@@ -1598,7 +1598,7 @@ namespace WelnoRel.SAMS.REPORTS
             // different class. The inner else branch that sets pstrDatabaseName from DatabaseName
             // is reached only if ProductNo is neither Windows nor Cisco, which this outer test
             // already rules out.
-            if (ProductNo == Convert.ToInt16(Products.Windows) || ProductNo == Convert.ToInt16(Products.Cisco))
+            if (ProductNo == (int)Products.Windows || ProductNo == (int)Products.Cisco)
             {
                 VulnerabilityReportByAuditID4WC Reportdoc = new VulnerabilityReportByAuditID4WC();
                 Reportdoc.SetDatabaseLogon(DataAccessConnection.Username,
@@ -1610,11 +1610,11 @@ namespace WelnoRel.SAMS.REPORTS
                 Reportdoc.SetParameterValue("pintAuditCode", ID);
                 Reportdoc.SetParameterValue("pintAuditName", Description);
                 Reportdoc.SetParameterValue("UserAudit", ID);
-                if (ProductNo == Convert.ToInt16(Products.Windows))
+                if (ProductNo == (int)Products.Windows)
                 {
                     Reportdoc.SetParameterValue("pstrDatabaseName", "Winodws");
                 }
-                else if (ProductNo == Convert.ToInt16(Products.Cisco))
+                else if (ProductNo == (int)Products.Cisco)
                 {
                     Reportdoc.SetParameterValue("pstrDatabaseName", "CISCO");
                 }
@@ -1635,7 +1635,7 @@ namespace WelnoRel.SAMS.REPORTS
                 Rv1.ReportSource = Reportdoc;
                 // A failed Windows export leaves no file and returns false. Cisco exports have no
                 // catch, so their exceptions reach the caller.
-                if (ProductNo == Convert.ToInt16(Products.Windows))
+                if (ProductNo == (int)Products.Windows)
                 {
                     try
                     {
@@ -1646,7 +1646,7 @@ namespace WelnoRel.SAMS.REPORTS
                         return false;
                     }
                 }
-                if (ProductNo == Convert.ToInt16(Products.Cisco))
+                if (ProductNo == (int)Products.Cisco)
                 {
                     Reportdoc.ExportToDisk(ExportFormatType.PortableDocFormat, path);
                 }
@@ -1665,11 +1665,11 @@ namespace WelnoRel.SAMS.REPORTS
                 report1.SetParameterValue("pintAuditCode", ID);
                 report1.SetParameterValue("pintAuditName", Description);
                 report1.SetParameterValue("UserAudit", ID);
-                if (ProductNo == Convert.ToInt16(Products.Windows))
+                if (ProductNo == (int)Products.Windows)
                 {
                     report1.SetParameterValue("pstrDatabaseName", "Winodws");
                 }
-                else if (ProductNo == Convert.ToInt16(Products.Cisco))
+                else if (ProductNo == (int)Products.Cisco)
                 {
                     report1.SetParameterValue("pstrDatabaseName", "CISCO");
                 }
@@ -1690,11 +1690,11 @@ namespace WelnoRel.SAMS.REPORTS
 
                 // Oracle export exceptions propagate to the caller, while a failed SQL export
                 // returns false. Any other product number builds report1 but exports nothing.
-                if (ProductNo == Convert.ToInt16(Products.Oracle))
+                if (ProductNo == (int)Products.Oracle)
                 {
                     report1.ExportToDisk(ExportFormatType.PortableDocFormat, path);
                 }
-                if (ProductNo == Convert.ToInt16(Products.SQL))
+                if (ProductNo == (int)Products.SQL)
                 {
                     try
                     {
