@@ -2159,11 +2159,11 @@ namespace WelnoRel.SAMS.REPORTS
                 foreach (ListViewItem item in oListView.Items)
                 {
                     DataRow odatarow = odatatable.NewRow();
-                    odatarow["chRouter"] = item.SubItems[0].Text.ToString();
-                    odatarow["chStatus"] = item.SubItems[1].Text.ToString();
-                    odatarow["chFileName"] = item.SubItems[2].Text.ToString();
-                    odatarow["chFilePath"] = item.SubItems[3].Text.ToString();
-                    odatarow["chTimeofSave"] = item.SubItems[4].Text.ToString();
+                    odatarow["chRouter"] = item.SubItems[0].Text;
+                    odatarow["chStatus"] = item.SubItems[1].Text;
+                    odatarow["chFileName"] = item.SubItems[2].Text;
+                    odatarow["chFilePath"] = item.SubItems[3].Text;
+                    odatarow["chTimeofSave"] = item.SubItems[4].Text;
 
                     odatatable.Rows.Add(odatarow);
                     odatatable.AcceptChanges();
