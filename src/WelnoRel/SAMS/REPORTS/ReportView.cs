@@ -1443,7 +1443,6 @@ namespace WelnoRel.SAMS.REPORTS
             {
                 
                 rptDiscoveryReport RepDoc = new rptDiscoveryReport();
-                String Hostname = Dns.GetHostName();
                 // All four discovery subreports are bound to the same DataSet, with no database
                 // connection. Each subreport picks its own table from it, and a missing subreport
                 // name throws and is shown in a message box.
@@ -1716,9 +1715,7 @@ namespace WelnoRel.SAMS.REPORTS
         {
             rptCompareVulnrNew RPT = new Reports.rptCompareVulnrNew();
 
-            UDTResult oUDTResult = new UDTResult();
             SqlDatabase oSqlDatabase = DataAccessConnection.GetSqlDatabaseConnection();
-            System.Data.Common.DbDataAdapter oSqlDataAdapter = oSqlDatabase.GetDataAdapter();
 
 
             // The stored procedure is run for its side effect before the report is shown. RPT
@@ -1733,8 +1730,7 @@ namespace WelnoRel.SAMS.REPORTS
             oSqlDatabase.AddInParameter(oDbCommand, "@to", DbType.String, to.ToString());
             oSqlDatabase.AddInParameter(oDbCommand, "@from", DbType.String, from.ToString());
             oSqlDatabase.AddInParameter(oDbCommand, "@inprcode", DbType.Int32, INPRCODE);
-            // The affected-row count is stored but not used afterwards.
-            int intAuditCompaerCode = oSqlDatabase.ExecuteNonQuery(oDbCommand);
+            oSqlDatabase.ExecuteNonQuery(oDbCommand);
 
             //***************************************************
             // Connectoion ID Password for thr wrapper dataset.
